@@ -3,8 +3,8 @@ using System;
 namespace Obrotro.PasswordManager.Service.Exceptions
 {
 	/// <summary>
-	/// Common base for the data-integrity failures, so catching DataIntegrityException handles both
-	/// subclasses below.
+	/// Common base for the data-integrity failures, so catching DataIntegrityException handles each of
+	/// the subclasses below.
 	/// </summary>
 	public class DataIntegrityException : ApplicationException
 	{
@@ -47,6 +47,22 @@ namespace Obrotro.PasswordManager.Service.Exceptions
 		{
 		}
 		public SigningFailedException(string message, Exception innerException) : base(message, innerException)
+		{
+		}
+	}
+
+	/// <summary>
+	/// Thrown when none of the held validation certificates is the one that made a signature.
+	/// </summary>
+	public class CertificateNotFoundException : DataIntegrityException
+	{
+		public CertificateNotFoundException()
+		{
+		}
+		public CertificateNotFoundException(string message) : base(message)
+		{
+		}
+		public CertificateNotFoundException(string message, Exception innerException) : base(message, innerException)
 		{
 		}
 	}
