@@ -56,7 +56,7 @@ namespace Obrotro.PasswordManager.StandIn
 			{ "deleteRequest", new string[] { "deleteResponse", SpmlNamespace, null } },
 			{ "listTargetsRequest", new string[] { "ListTargetsResponseType", SpmlNamespace, null } },
 			{ "batchRequest", new string[] { "BatchResponseType", "urn:oasis:names:tc:SPML:2:0:batch", null } },
-			{ "resetRequest", new string[] { "ResetResponseType", "urn:obrotro:provision:SPML:2:0:reset", null } },
+			{ "resetRequest", new string[] { "ResetResponseType", "http://obrotro.com/Provision/reset", null } },
 			{ "lookupApplicationsRequest", new string[] { "LookupApplicationsResponseType", "http://obrotro.com/Provision/lookupApplications", "http://obrotro.com/Provision/lookupApplications" } },
 		};
 

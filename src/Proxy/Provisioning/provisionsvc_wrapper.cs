@@ -223,8 +223,8 @@ namespace Obrotro.PasswordManager.Service.Proxy.Provisioning
 		///   The parameter request wrapper.
 		/// </param>
 		[System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://obrotro.com/Provision", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-		[return: System.Xml.Serialization.XmlElementAttribute("ResetResponseType", Namespace="urn:obrotro:provision:SPML:2:0:reset")]
-		public ResetResponseType ResetRequest([System.Xml.Serialization.XmlElementAttribute(Namespace="urn:obrotro:provision:SPML:2:0:reset")] ResetRequestType resetRequest)
+		[return: System.Xml.Serialization.XmlElementAttribute("ResetResponseType", Namespace="http://obrotro.com/Provision/reset")]
+		public ResetResponseType ResetRequest([System.Xml.Serialization.XmlElementAttribute(Namespace="http://obrotro.com/Provision/reset")] ResetRequestType resetRequest)
 		{
 			// Reset and LookupApplications share their own SOAPAction value, separate from the
 			// SPML one, so the action header does not tell these two apart either.
